@@ -7,10 +7,9 @@ public class LocationMap : MonoBehaviour {
 	void Start () {
         _Cube = Resources.Load("Prefabs/Cube");
 
-        // x runs -11..11 inclusive but y stops at 10: 23 × 22 = 506 cubes.
         for (int x = -11; x <= 11; x++)
         {
-            for (int y = -11; y < 11; y++)
+            for (int y = -11; y <= 11; y++)
             {
                 Instantiate(_Cube, new Vector3(x, y, 0), Quaternion.identity);
             }
