@@ -87,6 +87,7 @@ public static class Resources {
 		path = Path.Combine("src", "Resources", path);
 		if (File.Exists(path + ".mat")) return new Material { name = Path.GetFileName(path) };
 		if (!File.Exists(path + ".prefab")) return null;
+		// A lambda, not Type.GetType itself: that would search System.Linq for the types.
 		var prefab = new GameObject(Path.GetFileName(path), File.ReadAllLines(path + ".prefab").Select(line => Type.GetType(line)).ToArray());
 		GameObject.scene.Remove(prefab);
 		return prefab;
