@@ -45,7 +45,7 @@ public struct Quaternion {
 	public static Quaternion identity = new Quaternion();
 }
 
-public enum TouchPhase { Began, Moved }
+public enum TouchPhase { Began, Moved, Stationary, Ended, Canceled }
 
 public struct Touch {
 	public TouchPhase phase;
