@@ -17,8 +17,8 @@ public class PinchZoom : MonoBehaviour {
 			var pointerOne = Input.GetTouch(0);
 			var pointerTwo = Input.GetTouch(1);
 
-			// Wait until the first finger gives feedback on the screen
-			if (pointerOne.phase == TouchPhase.Began && pointerTwo.phase == TouchPhase.Began)
+			// Wait until either finger gives feedback on the screen
+			if (pointerOne.phase == TouchPhase.Began || pointerTwo.phase == TouchPhase.Began)
 			{
 				_lastDist = Vector2.Distance(pointerOne.position, pointerTwo.position);
 			}
